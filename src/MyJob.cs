@@ -13,7 +13,7 @@ using WinAutomation.Actions.Runtime.ClipboardActions;
 using WinAutomation.Actions.Runtime.DateTimeActions;
 using WinAutomation.Actions.Runtime.DisplayActions;
 using WinAutomation.Actions.Runtime.FileFolderActions;
-namespace WinAutomation.Actions.Runtime
+namespace WinAutomation.Jobs
 {
 	public class MyJob : CompiledJob
 	{
