@@ -135,8 +135,8 @@ namespace WinAutomation.Jobs
 					{
 						throw new JobStoppedAbruptlyException();
 					}
-					// When this branch runs, Dependence must leave originpath as a folder ending
-					// in a backslash, because CreateLog appends the log file name directly to it.
+					// When this branch runs, Dependence must leave originpath as the program's
+					// folder, because CreateLog appends "\LogFile.txt" to it.
 					CompiledJob.JobFunctionsTable["Dependence"](false);
 					if (CompiledJob.JobStopRequestReceived)
 					{
